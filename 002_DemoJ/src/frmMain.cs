@@ -401,7 +401,7 @@ namespace DemoJ
 		/// The main entry point for the application.
 		/// </summary>
 		[STAThread]
-		public static void main(System.String[] args)
+		public static void Main(System.String[] args)
 		{
 			System.Windows.Forms.Application.Run(new frmMain());
 		} //main
@@ -559,12 +559,12 @@ namespace DemoJ
 
 		private void mmiRot90_Click(object sender, System.EventArgs e)
 		{
-			axCADViewX1.DoToolButtonClick(CADViewLib.TxToolButton.tbRot_90);	
+			axCADViewX1.DoToolButtonClick(CADViewLib.TxToolButton.tbRot90);	
 		}
 
 		private void mmiRot_90_Click(object sender, System.EventArgs e)
 		{
-			axCADViewX1.DoToolButtonClick(CADViewLib.TxToolButton.tbRot90);	
+			axCADViewX1.DoToolButtonClick(CADViewLib.TxToolButton.tbRot_90);	
 		}
 		
 		private void mmiShowLayers_Click(object sender, System.EventArgs e)

@@ -37,6 +37,8 @@ namespace CADViewLib
 		private class Drawing : DXFImage
 		{
 			public double Left, Bottom, Right, Top;
+			public double MidX => (Left + Right) / 2;
+			public double MidY => (Bottom + Top) / 2;
 			public readonly List<string> Layers = new List<string>();
 		}
 
@@ -170,20 +172,25 @@ namespace CADViewLib
 		private void SetView(double s, double x, double y, int r)
 		{
 			views.Push(new[] { scale, centreX, centreY, rotation });
-			scale = s;
-			centreX = x;
-			centreY = y;
-			rotation = r;
+			Show(new[] { s, x, y, r });
+		}
+
+		private void Show(double[] view)
+		{
+			scale = view[0];
+			centreX = view[1];
+			centreY = view[2];
+			rotation = (int)view[3];
 			Invalidate();
 		}
 
 		public void PrevScale()
 		{
-			if (views.Count == 0) return;
-			double[] v = views.Pop();
-			SetView(v[0], v[1], v[2], (int)v[3]);
-			views.Pop();
+			if (views.Count > 0) Show(views.Pop());
 		}
+
+		/// <summary>The loaded drawing, or an empty one at the origin.</summary>
+		private Drawing Extents => drawing ?? new Drawing();
 
 		private double FitScale()
 		{
@@ -194,8 +201,7 @@ namespace CADViewLib
 
 		private void Fit()
 		{
-			Drawing d = drawing ?? new Drawing();
-			SetView(FitScale(), (d.Left + d.Right) / 2, (d.Bottom + d.Top) / 2, rotation);
+			SetView(FitScale(), Extents.MidX, Extents.MidY, rotation);
 		}
 
 		public int ScaleImage(bool abs, double coef, int x, int y)
@@ -209,14 +215,13 @@ namespace CADViewLib
 
 		public TxPoint Center()
 		{
-			Drawing d = drawing ?? new Drawing();
-			Point p = ToClient((d.Left + d.Right) / 2, (d.Bottom + d.Top) / 2);
+			Point p = ToClient(Extents.MidX, Extents.MidY);
 			return new TxPoint { X = p.X, Y = p.Y };
 		}
 
 		public TxRectLong PictureRect()
 		{
-			Drawing d = drawing ?? new Drawing();
+			Drawing d = Extents;
 			Point a = ToClient(d.Left, d.Bottom), b = ToClient(d.Right, d.Top);
 			return new TxRectLong { Left = Math.Min(a.X, b.X), Top = Math.Min(a.Y, b.Y),
 				Right = Math.Max(a.X, b.X), Bottom = Math.Max(a.Y, b.Y) };

@@ -1,7 +1,8 @@
 // Stand-in for the CAD viewer ActiveX control (class id f5f6c0a5-0d6f-41f6-932c-bb1d4f3566d5). A plain
-// WinForms control: it reads a DXF's group codes for its extents and layers, keeps a view (scale,
-// centre, rotation), raises the viewer's events to its sinks and shows message boxes for its
-// dialogs. It paints nothing of the drawing.
+// WinForms control: it reads a DXF's group codes for its extents (the points of its ENTITIES section)
+// and layers, keeps a view (scale, centre, rotation), raises the viewer's events to its sinks and shows
+// message boxes for its dialogs. It renders none of the entities: it outlines the drawing's extents
+// (PictureRect) with a thin line, so that each view command shows on screen.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -32,6 +33,7 @@ namespace CADViewLib
 		public CADViewX()
 		{
 			BackColor = SystemColors.Window;
+			ResizeRedraw = true;
 		}
 
 		private class Drawing : DXFImage
@@ -113,17 +115,30 @@ namespace CADViewLib
 			string[] lines = File.ReadAllLines(fileName);
 			Drawing d = new Drawing();
 			List<double> xs = new List<double>(), ys = new List<double>();
+			string section = null;
 			int shown = -1;
 			cancelled = false;
-			for (int i = 0; i + 1 < lines.Length && !cancelled; i += 2)
+			try
 			{
-				string code = lines[i].Trim(), value = lines[i + 1].Trim();
-				if (code == "10") xs.Add(double.Parse(value, CultureInfo.InvariantCulture));
-				else if (code == "20") ys.Add(double.Parse(value, CultureInfo.InvariantCulture));
-				else if (code == "8" && !d.Layers.Contains(value)) d.Layers.Add(value);
-				int percent = (i + 2) * 100 / lines.Length;
-				if (percent != shown) Fire(s => s.OnProgress(percent, ""));
-				shown = percent;
+				for (int i = 0; i + 1 < lines.Length && !cancelled; i += 2)
+				{
+					int code = int.Parse(lines[i], CultureInfo.InvariantCulture);
+					string value = lines[i + 1].Trim();
+					if (code == 0 && value == "ENDSEC") section = null;
+					else if (code == 2 && section == null) section = value;
+					// X of a point is group code 10-18 and its Y 20-28.
+					else if (code >= 10 && code < 29 && code % 10 < 9 && section == "ENTITIES")
+						(code < 20 ? xs : ys).Add(double.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture));
+					else if (code == 8 && !d.Layers.Contains(value)) d.Layers.Add(value);
+					int percent = (i + 2) * 100 / lines.Length;
+					if (percent != shown) Fire(s => s.OnProgress(percent, ""));
+					shown = percent;
+				}
+			}
+			catch (Exception e) when (e is FormatException || e is OverflowException)
+			{
+				Say("Cannot read " + fileName + ": it is not a DXF file.");
+				return;
 			}
 			if (cancelled) return;
 			d.Left = xs.DefaultIfEmpty().Min();
@@ -242,7 +257,7 @@ namespace CADViewLib
 				case TxToolButton.tbSettings: Say("Settings:\n" + string.Join("\n", iniKeys.Select(k => k + " = " + Setting(k)))); break;
 				case TxToolButton.tbPrint: Print(); break;
 				case TxToolButton.tbPrintPreview: SayPrint("Print preview"); break;
-				case TxToolButton.tbSaveAs:
+				case TxToolButton.tbSaveAs when drawing != null:
 					using (SaveFileDialog dialog = new SaveFileDialog { Filter = SaveFilter })
 						if (dialog.ShowDialog() == DialogResult.OK) SaveToFile(dialog.FileName);
 					break;
@@ -257,7 +272,7 @@ namespace CADViewLib
 		public void Print() => SayPrint("Print");
 		public void PrintImage() => SayPrint("Print image");
 		public void ShowLayersDialog() => Say("Layers: " + (drawing == null ? "" : string.Join(", ", drawing.Layers)));
-		public void ShowAbout() => Say("CADViewX stand-in: it reads a DXF's extents and layers and draws nothing.");
+		public void ShowAbout() => Say("CADViewX stand-in: it reads a DXF's extents and layers and outlines the extents.");
 		public void CheckUpdates() => Say("Check for updates: no update service is here.");
 
 		public void Popup(int x, int y)
@@ -268,7 +283,10 @@ namespace CADViewLib
 			menu.Show(this, new Point(x, y));
 		}
 
-		public void SaveToFile(string fileName) => File.Copy(FileName, fileName, true);
+		public void SaveToFile(string fileName)
+		{
+			if (drawing != null) File.Copy(FileName, fileName, true);
+		}
 
 		public void SaveToFileEx(string fileName, bool confirm, bool showSizeDialog)
 		{
@@ -356,6 +374,11 @@ namespace CADViewLib
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
+			if (drawing != null)
+			{
+				TxRectLong r = PictureRect();
+				e.Graphics.DrawRectangle(SystemPens.WindowText, r.Left, r.Top, r.Right - r.Left - 1, r.Bottom - r.Top - 1);
+			}
 			Fire(s => s.OnPaint());
 		}
 

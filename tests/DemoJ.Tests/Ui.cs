@@ -46,12 +46,12 @@ namespace DemoJ.Tests
 		public static void MouseMove(AxCADViewX viewer, int x, int y) =>
 			Raise(viewer.GetOcx(), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
 
-		/// <summary>A drawing from (0, 0) to (100, 50) on layers Walls and Doors.</summary>
+		/// <summary>A drawing of one LINE from (0, 0) to (100, 50) on layer Walls.</summary>
 		public static string WriteDxf()
 		{
 			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dxf");
 			File.WriteAllLines(path, new[] { "0", "SECTION", "2", "ENTITIES", "0", "LINE", "8", "Walls", "10", "0.0", "20", "0.0",
-				"11", "100.0", "21", "50.0", "0", "POINT", "8", "Doors", "10", "100.0", "20", "50.0", "0", "ENDSEC", "0", "EOF" });
+				"11", "100.0", "21", "50.0", "0", "ENDSEC", "0", "EOF" });
 			return path;
 		}
 

@@ -46,8 +46,8 @@ namespace DemoJ
 		private System.Windows.Forms.MenuItem mmiShowAbout;
 		private System.Drawing.Printing.PrintDocument printDocument1;
 		private AxCADViewLib.AxCADViewX axCADViewX1;
-		private System.Windows.Forms.MenuItem mmiPrintPreviev;
-		private System.Windows.Forms.MenuItem menuItem2;
+		private System.Windows.Forms.MenuItem mmiPrintPreview;
+		private System.Windows.Forms.MenuItem mmiPrint;
 		private System.Windows.Forms.MenuItem menuItem3;
 		/// <summary>
 		/// Required designer variable.
@@ -93,8 +93,8 @@ namespace DemoJ
 			this.mmiOpen = new System.Windows.Forms.MenuItem();
 			this.mmiSaveAs = new System.Windows.Forms.MenuItem();
 			this.menuItem3 = new System.Windows.Forms.MenuItem();
-			this.mmiPrintPreviev = new System.Windows.Forms.MenuItem();
-			this.menuItem2 = new System.Windows.Forms.MenuItem();
+			this.mmiPrintPreview = new System.Windows.Forms.MenuItem();
+			this.mmiPrint = new System.Windows.Forms.MenuItem();
 			this.menuItem4 = new System.Windows.Forms.MenuItem();
 			this.mmiClose = new System.Windows.Forms.MenuItem();
 			this.menuItem6 = new System.Windows.Forms.MenuItem();
@@ -177,8 +177,8 @@ namespace DemoJ
 																					this.mmiOpen,
 																					this.mmiSaveAs,
 																					this.menuItem3,
-																					this.mmiPrintPreviev,
-																					this.menuItem2,
+																					this.mmiPrintPreview,
+																					this.mmiPrint,
 																					this.menuItem4,
 																					this.mmiClose,
 																					this.menuItem6,
@@ -202,17 +202,17 @@ namespace DemoJ
 			this.menuItem3.Index = 2;
 			this.menuItem3.Text = "-";
 			// 
-			// mmiPrintPreviev
+			// mmiPrintPreview
 			// 
-			this.mmiPrintPreviev.Index = 3;
-			this.mmiPrintPreviev.Text = "Print preview...";
-			this.mmiPrintPreviev.Click += new System.EventHandler(this.mmiPrintPreviev_Click);
+			this.mmiPrintPreview.Index = 3;
+			this.mmiPrintPreview.Text = "Print preview...";
+			this.mmiPrintPreview.Click += new System.EventHandler(this.mmiPrintPreview_Click);
 			// 
-			// menuItem2
+			// mmiPrint
 			// 
-			this.menuItem2.Index = 4;
-			this.menuItem2.Text = "Print";
-			this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click);
+			this.mmiPrint.Index = 4;
+			this.mmiPrint.Text = "Print";
+			this.mmiPrint.Click += new System.EventHandler(this.mmiPrint_Click);
 			// 
 			// menuItem4
 			// 
@@ -604,12 +604,12 @@ namespace DemoJ
 			axCADViewX1.ShowAbout();	
 		}
 		
-		private void mmiPrintPreviev_Click(object sender, System.EventArgs e)
+		private void mmiPrintPreview_Click(object sender, System.EventArgs e)
 		{
 			axCADViewX1.DoToolButtonClick(CADViewLib.TxToolButton.tbPrintPreview);
 		}
 
-		private void menuItem2_Click(object sender, System.EventArgs e)
+		private void mmiPrint_Click(object sender, System.EventArgs e)
 		{
 			axCADViewX1.DoToolButtonClick(CADViewLib.TxToolButton.tbPrint);
 		}	

@@ -386,8 +386,8 @@ namespace DemoJ
 			this.Name = "frmMain";
 			this.ShowInTaskbar = ((bool)(configurationAppSettings.GetValue("Form1.ShowInTaskbar", typeof(bool))));
 			this.Text = "CADViewX Control Demo for J#";
-			this.Resize += new System.EventHandler(this.Form1_Resize);
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.Resize += new System.EventHandler(this.frmMain_Resize);
+			this.Load += new System.EventHandler(this.frmMain_Load);
 			((System.ComponentModel.ISupportInitialize)(this.sbpnlFileName)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.sbpnlSize)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.sbpnlCoords)).EndInit();
@@ -404,7 +404,7 @@ namespace DemoJ
 		public static void Main(System.String[] args)
 		{
 			System.Windows.Forms.Application.Run(new frmMain());
-		} //main
+		} //Main
 
 		private void axCADViewX1_OnMouseMove(object sender, AxCADViewLib.ICADViewXEvents_OnMouseMoveEvent e)
 		{
@@ -449,17 +449,17 @@ namespace DemoJ
 			sbpnlSize.Text = w+" x "+h;
 		}
 
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void frmMain_Load(object sender, System.EventArgs e)
 		{
 			// Forces panels on at load, whatever statusBar.ShowPanels said in the application
 			// settings, because the resize logic and all status text depend on panels.
 			statusBar.ShowPanels = true;
 			// Runs the resize layout once at startup so the viewer and panels are fitted before
 			// the user ever resizes the window.
-			Form1_Resize(sender,e);	
+			frmMain_Resize(sender,e);	
 		}
 
-		private void Form1_Resize(object sender, System.EventArgs e)
+		private void frmMain_Resize(object sender, System.EventArgs e)
 		{
 			
 			axCADViewX1.Left = 0;

@@ -522,8 +522,7 @@ namespace AxCADViewLib
 				// The font is converted to an OLE font object and passed with let_Font, which
 				// assigns the value rather than a reference, as the COM property definition
 				// requires.
-				stdole.StdFont newValue = (stdole.StdFont) GetIFontFromFont(value);
-				ocx.let_Font(newValue);
+				ocx.let_Font((stdole.StdFont) GetIFontFromFont(value));
 			}
 		}
 		[

@@ -101,88 +101,71 @@ namespace AxCADViewLib
 		}
 		public virtual void OnAfterLoad()
 		{
-			System.EventArgs oneventargs = new System.EventArgs();
-			parent.RaiseOnOnAfterLoad(parent, oneventargs);
+			parent.RaiseOnOnAfterLoad(parent, new System.EventArgs());
 		}
 		public virtual void OnBeforeLoad()
 		{
-			System.EventArgs oneventargs = new System.EventArgs();
-			parent.RaiseOnOnBeforeLoad(parent, oneventargs);
+			parent.RaiseOnOnBeforeLoad(parent, new System.EventArgs());
 		}
 		public virtual void OnMouseMove(double x, double y)
 		{
-			ICADViewXEvents_OnMouseMoveEvent oneventargs = new ICADViewXEvents_OnMouseMoveEvent(x, y);
-			parent.RaiseOnOnMouseMove(parent, oneventargs);
+			parent.RaiseOnOnMouseMove(parent, new ICADViewXEvents_OnMouseMoveEvent(x, y));
 		}
 		public virtual void OnMouseUp(int button, double x, double y)
 		{
-			ICADViewXEvents_OnMouseUpEvent oneventargs = new ICADViewXEvents_OnMouseUpEvent(button, x, y);
-			parent.RaiseOnOnMouseUp(parent, oneventargs);
+			parent.RaiseOnOnMouseUp(parent, new ICADViewXEvents_OnMouseUpEvent(button, x, y));
 		}
 		public virtual void OnMouseDown(int button, double x, double y)
 		{
-			ICADViewXEvents_OnMouseDownEvent oneventargs = new ICADViewXEvents_OnMouseDownEvent(button, x, y);
-			parent.RaiseOnOnMouseDown(parent, oneventargs);
+			parent.RaiseOnOnMouseDown(parent, new ICADViewXEvents_OnMouseDownEvent(button, x, y));
 		}
 		public virtual void OnProgress(int percentDone, string msg)
 		{
-			ICADViewXEvents_OnProgressEvent oneventargs = new ICADViewXEvents_OnProgressEvent(percentDone, msg);
-			parent.RaiseOnOnProgress(parent, oneventargs);
+			parent.RaiseOnOnProgress(parent, new ICADViewXEvents_OnProgressEvent(percentDone, msg));
 		}
 		public virtual void OnToolButtonClick(CADViewLib.TxToolButton toolButton)
 		{
-			ICADViewXEvents_OnToolButtonClickEvent oneventargs = new ICADViewXEvents_OnToolButtonClickEvent(toolButton);
-			parent.RaiseOnOnToolButtonClick(parent, oneventargs);
+			parent.RaiseOnOnToolButtonClick(parent, new ICADViewXEvents_OnToolButtonClickEvent(toolButton));
 		}
 		public virtual void OnMouseWheelUp(double x, double y)
 		{
-			ICADViewXEvents_OnMouseWheelUpEvent oneventargs = new ICADViewXEvents_OnMouseWheelUpEvent(x, y);
-			parent.RaiseOnOnMouseWheelUp(parent, oneventargs);
+			parent.RaiseOnOnMouseWheelUp(parent, new ICADViewXEvents_OnMouseWheelUpEvent(x, y));
 		}
 		public virtual void OnMouseWheelDown(double x, double y)
 		{
-			ICADViewXEvents_OnMouseWheelDownEvent oneventargs = new ICADViewXEvents_OnMouseWheelDownEvent(x, y);
-			parent.RaiseOnOnMouseWheelDown(parent, oneventargs);
+			parent.RaiseOnOnMouseWheelDown(parent, new ICADViewXEvents_OnMouseWheelDownEvent(x, y));
 		}
 		public virtual void OnPaint()
 		{
-			System.EventArgs oneventargs = new System.EventArgs();
-			parent.RaiseOnOnPaint(parent, oneventargs);
+			parent.RaiseOnOnPaint(parent, new System.EventArgs());
 		}
 		public virtual void OnKeyPress(short key)
 		{
-			ICADViewXEvents_OnKeyPressEvent oneventargs = new ICADViewXEvents_OnKeyPressEvent(key);
-			parent.RaiseOnOnKeyPress(parent, oneventargs);
+			parent.RaiseOnOnKeyPress(parent, new ICADViewXEvents_OnKeyPressEvent(key));
 		}
 		public virtual void OnDeactivate()
 		{
-			System.EventArgs oneventargs = new System.EventArgs();
-			parent.RaiseOnOnDeactivate(parent, oneventargs);
+			parent.RaiseOnOnDeactivate(parent, new System.EventArgs());
 		}
 		public virtual void OnDestroy()
 		{
-			System.EventArgs oneventargs = new System.EventArgs();
-			parent.RaiseOnOnDestroy(parent, oneventargs);
+			parent.RaiseOnOnDestroy(parent, new System.EventArgs());
 		}
 		public virtual void OnDblClick()
 		{
-			System.EventArgs oneventargs = new System.EventArgs();
-			parent.RaiseOnOnDblClick(parent, oneventargs);
+			parent.RaiseOnOnDblClick(parent, new System.EventArgs());
 		}
 		public virtual void OnCreate()
 		{
-			System.EventArgs oneventargs = new System.EventArgs();
-			parent.RaiseOnOnCreate(parent, oneventargs);
+			parent.RaiseOnOnCreate(parent, new System.EventArgs());
 		}
 		public virtual void OnClick()
 		{
-			System.EventArgs oneventargs = new System.EventArgs();
-			parent.RaiseOnOnClick(parent, oneventargs);
+			parent.RaiseOnOnClick(parent, new System.EventArgs());
 		}
 		public virtual void OnActivate()
 		{
-			System.EventArgs oneventargs = new System.EventArgs();
-			parent.RaiseOnOnActivate(parent, oneventargs);
+			parent.RaiseOnOnActivate(parent, new System.EventArgs());
 		}
 	}
 }

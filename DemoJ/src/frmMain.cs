@@ -412,17 +412,13 @@ namespace DemoJ
 			// text.
 			if (axCADViewX1.IsVectGraphic())
 			{
-				String xs, ys;
 				// The mouse position is cast to int, dropping any fractional part before the
 				// conversion to drawing coordinates.
 				CADViewLib.tagFPoint p = axCADViewX1.CADCoords((int)e.x, (int)e.y);
 	 
-				xs = Convert.ToString(p.X);
-				ys = Convert.ToString(p.Y);	
-					
 				// The Z value is always shown as the fixed text 0.000; only X and Y come from the
 				// drawing.
-				sbpnlCoords.Text = xs+";  "+ys+"; 0.000" ;
+				sbpnlCoords.Text = Convert.ToString(p.X)+";  "+Convert.ToString(p.Y)+"; 0.000" ;
 			}
 		}
 
@@ -442,11 +438,7 @@ namespace DemoJ
 			// is shown as width x height.
 			sbpnlFileName.Text = axCADViewX1.FileName;
 
-			String w, h;
-			w = Convert.ToString(axCADViewX1.ImageWidth);
-			h = Convert.ToString(axCADViewX1.ImageHeight);
-
-			sbpnlSize.Text = w+" x "+h;
+			sbpnlSize.Text = Convert.ToString(axCADViewX1.ImageWidth)+" x "+Convert.ToString(axCADViewX1.ImageHeight);
 		}
 
 		private void frmMain_Load(object sender, System.EventArgs e)
@@ -466,11 +458,9 @@ namespace DemoJ
 			axCADViewX1.Top = 0;
 			axCADViewX1.Width = this.Width-5;
 			statusBar.Width = this.Width;
-			int axHeight;
 			// The viewer fills the client area from its top down to the status bar, so the status
 			// bar must already be docked and sized when this runs.
-			axHeight = statusBar.Top - this.ClientRectangle.Top;
-			axCADViewX1.Height = axHeight;
+			axCADViewX1.Height = statusBar.Top - this.ClientRectangle.Top;
 
 			int collw, rw;
 			collw = sbpnlFileName.Width + sbpnlSize.Width;

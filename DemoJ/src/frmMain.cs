@@ -462,16 +462,16 @@ namespace DemoJ
 			// bar must already be docked and sized when this runs.
 			axCADViewX1.Height = statusBar.Top - this.ClientRectangle.Top;
 
-			int collw, rw;
-			collw = sbpnlFileName.Width + sbpnlSize.Width;
-			rw = statusBar.Width;
+			int panelsWidth, barWidth;
+			panelsWidth = sbpnlFileName.Width + sbpnlSize.Width;
+			barWidth = statusBar.Width;
 
 			// The coordinates panel takes whatever width the file-name and size panels leave, but
 			// never less than its MinWidth. For example, a 736-wide bar with panels of 200 and 150
 			// gives it 386; if only 40 were left and MinWidth were 60, it would get 60.
-			if ( (rw-collw) > sbpnlCoords.MinWidth )			
+			if ( (barWidth-panelsWidth) > sbpnlCoords.MinWidth )			
 			{
-				sbpnlCoords.Width = rw - collw;
+				sbpnlCoords.Width = barWidth - panelsWidth;
 			}
 			else
 			{

@@ -187,10 +187,10 @@ namespace CADViewLib
 		private void SetView(double s, double x, double y, int r)
 		{
 			views.Push(new[] { scale, centreX, centreY, rotation });
-			Show(new[] { s, x, y, r });
+			ShowView(new[] { s, x, y, r });
 		}
 
-		private void Show(double[] view)
+		private void ShowView(double[] view)
 		{
 			scale = view[0];
 			centreX = view[1];
@@ -201,7 +201,7 @@ namespace CADViewLib
 
 		public void PrevScale()
 		{
-			if (views.Count > 0) Show(views.Pop());
+			if (views.Count > 0) ShowView(views.Pop());
 		}
 
 		/// <summary>The loaded drawing, or an empty one at the origin.</summary>
